@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Text;
 using System.Globalization;
+using CS_ApiPrestashop.Objects;
 
 namespace ApiPrestashop
 {

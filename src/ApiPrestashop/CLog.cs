@@ -6,6 +6,10 @@ namespace ApiPrestashop
     [System.Runtime.InteropServices.ComVisible(false)]
     class CLog
     {
+        // Niveles de traza (el nivel 3 es el que se toma por defecto)
+        public const int NIVEL_LOG_BAJO = 1;
+        public const int NIVEL_LOG_NORMAL = 2;
+        public const int NIVEL_LOG_DEBUG = 3;
 
         private String rutaAplicacion
         {

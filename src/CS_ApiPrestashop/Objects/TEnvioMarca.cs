@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using CS_ApiPrestashop.Functions;
 
 
 namespace CS_ApiPrestashop.Objects

@@ -1,0 +1,88 @@
+using System.Xml.Serialization;
+
+
+namespace CS_ApiPrestashop.Objects
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.example.org/apiPrestashop")]
+    [System.Xml.Serialization.XmlRootAttribute("envioCaracteristica", Namespace = "http://www.example.org/apiPrestashop", IsNullable = false)]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public class TEnvioCaracteristica
+    {
+
+        private TCabecera cabeceraField;
+
+        private TCaracteristica caracteristicaField;
+
+        /// <remarks/>
+        public TCabecera cabecera
+        {
+            get
+            {
+                return this.cabeceraField;
+            }
+            set
+            {
+                this.cabeceraField = value;
+            }
+        }
+
+        /// <remarks/>
+        public TCaracteristica caracteristica
+        {
+            get
+            {
+                return this.caracteristicaField;
+            }
+            set
+            {
+                this.caracteristicaField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.example.org/apiPrestashop")]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public class TCaracteristica
+    {
+
+        private string idField;
+
+        private string descripcionField;
+
+        /// <remarks/>
+        public string id
+        {
+            get
+            {
+                return this.idField;
+            }
+            set
+            {
+                this.idField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string descripcion
+        {
+            get
+            {
+                return this.descripcionField;
+            }
+            set
+            {
+                this.descripcionField = value;
+            }
+        }
+    }
+}

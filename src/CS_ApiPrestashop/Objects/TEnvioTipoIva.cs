@@ -1,0 +1,118 @@
+using System.Xml.Serialization;
+
+
+namespace CS_ApiPrestashop.Objects
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.example.org/apiPrestashop")]
+    [System.Xml.Serialization.XmlRootAttribute("envioTipoIva", Namespace = "http://www.example.org/apiPrestashop", IsNullable = false)]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public class TEnvioTipoIva
+    {
+
+        private TCabecera cabeceraField;
+
+        private TTipoIva tipoIvaField;
+
+        /// <remarks/>
+        public TCabecera cabecera
+        {
+            get
+            {
+                return this.cabeceraField;
+            }
+            set
+            {
+                this.cabeceraField = value;
+            }
+        }
+
+        /// <remarks/>
+        public TTipoIva tipoIva
+        {
+            get
+            {
+                return this.tipoIvaField;
+            }
+            set
+            {
+                this.tipoIvaField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.example.org/apiPrestashop")]
+    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
+    public class TTipoIva
+    {
+
+        private string idField;
+
+        private string descripcionField;
+
+        private string porcentajeField;
+
+        private string activoField;
+
+        /// <remarks/>
+        public string id
+        {
+            get
+            {
+                return this.idField;
+            }
+            set
+            {
+                this.idField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string descripcion
+        {
+            get
+            {
+                return this.descripcionField;
+            }
+            set
+            {
+                this.descripcionField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string porcentaje
+        {
+            get
+            {
+                return this.porcentajeField;
+            }
+            set
+            {
+                this.porcentajeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string activo
+        {
+            get
+            {
+                return this.activoField;
+            }
+            set
+            {
+                this.activoField = value;
+            }
+        }
+    }
+}
