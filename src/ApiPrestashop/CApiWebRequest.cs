@@ -97,8 +97,10 @@ namespace ApiPrestashop
                 // Devolvemos la respuesta si todo ha salido correctamente
                 if (this._Request.HaveResponse == true)
                 {
-                    System.IO.Stream stream = response.GetResponseStream();
-                    return new System.IO.StreamReader(stream).ReadToEnd();
+                    // Se cierra la respuesta para liberar la conexión: sin cerrarla, tras dos
+                    // peticiones al mismo servidor las siguientes esperan hasta el timeout.
+                    using (response)
+                        return new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
                 }
                 else
                 {

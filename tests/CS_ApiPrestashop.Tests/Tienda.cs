@@ -52,6 +52,28 @@ namespace CS_ApiPrestashop.Tests
                 "</clave><metodo>" + p_metodo + "</metodo></cabecera>" + p_contenido + "</" + p_raiz + ">";
         }
 
+        public delegate int MetodoXml(string p_xmlIn, ref string p_resultado);
+
+        // p_resultado de la última llamada a Ejecutar
+        public string Resultado;
+
+        // Llama a un método de IEjecutar como lo hace el programa de gestión
+        public int Ejecutar(MetodoXml p_metodo, string p_raiz, string p_verbo, string p_contenido)
+        {
+            string resultado = "";
+            int n = p_metodo(Peticion(p_raiz, p_verbo, p_contenido), ref resultado);
+            Resultado = resultado;
+            return n;
+        }
+
+        // Texto de un campo multilenguaje en el idioma 1
+        public static string Texto(XElement p_entidad, string p_campo)
+        {
+            foreach (XElement idioma in p_entidad.Element(p_campo).Elements("language"))
+                if ((string)idioma.Attribute("id") == "1") return idioma.Value;
+            return null;
+        }
+
         // Lo que tiene la tienda, preguntado por HTTP: la entidad (o la lista); null si no existe
         public XElement Get(string p_ruta)
         {
