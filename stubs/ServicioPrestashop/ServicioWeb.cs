@@ -223,6 +223,12 @@ namespace ServicioPrestashop
             if (p_alta && string.IsNullOrEmpty((string)p_entidad.Element("date_add")))
                 p_entidad.SetElementValue("date_add", ahora);
             recursos[p_plural][p_id] = p_entidad;
+            // Como la tienda, un producto lista sus características aunque no tenga ninguna
+            if (p_plural == "products" && p_entidad.Element("associations")?.Element("product_features") == null)
+            {
+                if (p_entidad.Element("associations") == null) p_entidad.Add(new XElement("associations"));
+                p_entidad.Element("associations").Add(new XElement("product_features"));
+            }
 
             if (!p_alta) return;
             if (p_plural == "products")
