@@ -35,6 +35,8 @@ namespace ServicioPrestashop
         };
 
         private readonly Dictionary<string, SortedDictionary<int, XElement>> recursos = new Dictionary<string, SortedDictionary<int, XElement>>();
+        // Último id dado en cada recurso: un id borrado no se vuelve a dar
+        private readonly Dictionary<string, int> ultimos = new Dictionary<string, int>();
         // Imágenes por "tipo/propietario": id de imagen -> bytes JPEG
         private readonly Dictionary<string, SortedDictionary<int, byte[]>> imagenes = new Dictionary<string, SortedDictionary<int, byte[]>>();
         private int ultimaImagen = 0;
@@ -58,6 +60,8 @@ namespace ServicioPrestashop
             foreach (XElement lista in XDocument.Load(p_ficheroDatos).Root.Elements())
                 foreach (XElement entidad in lista.Elements())
                     recursos[lista.Name.LocalName][(int)entidad.Element("id")] = entidad;
+            foreach (string plural in singulares.Keys)
+                ultimos[plural] = recursos[plural].Count == 0 ? 0 : recursos[plural].Keys.Max();
         }
 
         public void Iniciar()
@@ -176,7 +180,7 @@ namespace ServicioPrestashop
                     // El id lo da la tienda en el alta; al modificar viene en la URL o en el cuerpo
                     int id;
                     if (p_metodo == "POST")
-                        id = tabla.Count == 0 ? 1 : tabla.Keys.Max() + 1;
+                        id = ++ultimos[p_plural];
                     else if (p_id != null)
                         id = p_id.Value;
                     else if (!int.TryParse((string)entidad.Element("id"), out id))
@@ -247,9 +251,8 @@ namespace ServicioPrestashop
 
         private void NuevoStock(string p_idProducto, string p_idCombinacion)
         {
-            SortedDictionary<int, XElement> stock = recursos["stock_availables"];
-            int id = stock.Count == 0 ? 1 : stock.Keys.Max() + 1;
-            stock[id] = new XElement("stock_available", new XElement("id", id), new XElement("id_product", p_idProducto),
+            int id = ++ultimos["stock_availables"];
+            recursos["stock_availables"][id] = new XElement("stock_available", new XElement("id", id), new XElement("id_product", p_idProducto),
                 new XElement("id_product_attribute", p_idCombinacion), new XElement("quantity", 0));
         }
 
