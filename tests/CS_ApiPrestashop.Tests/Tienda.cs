@@ -20,6 +20,7 @@ namespace CS_ApiPrestashop.Tests
         private readonly ServicioWeb servicio;
         public readonly string Url;
         public readonly CApiPrestashop Api = new CApiPrestashop();
+        private readonly bool woo;
 
         public Tienda() : this(false) { }
 
@@ -29,6 +30,7 @@ namespace CS_ApiPrestashop.Tests
             libre.Start();
             int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
             libre.Stop();
+            woo = p_woo;
             servicio = new ServicioWeb(puerto, Clave, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "datos.xml"), p_woo);
             servicio.Iniciar();
             Url = servicio.Url;
@@ -49,7 +51,7 @@ namespace CS_ApiPrestashop.Tests
         public string Peticion(string p_raiz, string p_metodo, string p_contenido)
         {
             return "<" + p_raiz + " xmlns=\"http://www.example.org/apiPrestashop\"><cabecera><url>" + Url + "</url><clave>" + Clave +
-                "</clave><metodo>" + p_metodo + "</metodo></cabecera>" + p_contenido + "</" + p_raiz + ">";
+                "</clave><metodo>" + p_metodo + "</metodo>" + (woo ? "<woo>1</woo>" : "") + "</cabecera>" + p_contenido + "</" + p_raiz + ">";
         }
 
         public delegate int MetodoXml(string p_xmlIn, ref string p_resultado);
