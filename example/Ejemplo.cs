@@ -1,14 +1,17 @@
 // Hace el papel del programa de gestión: crea CApiPrestashop y llama a su método público del
 // nombre indicado. Uso: Ejemplo <método> [argumentos…]
 // Un parámetro string cuyo argumento es un fichero recibe su texto (los métodos XML); uno de una
-// clase de petición (TCabecera, TEnvioStock, TReciboPedidosIn) recibe el fichero deserializado;
-// los demás se convierten a su tipo; un ref string empieza vacío.
+// clase de petición (TEnvioStock, TReciboPedidosIn) recibe el fichero deserializado;
+// un TCabecera, la <cabecera> de una petición; los demás se convierten a su tipo; un ref string
+// empieza vacío.
 using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml;
 using System.Xml.Serialization;
 using ApiPrestashop;
+using CS_ApiPrestashop.Objects;
 
 public static class Ejemplo
 {
@@ -42,8 +45,15 @@ public static class Ejemplo
             else if (tipo == typeof(string))
                 valores[i] = File.Exists(args[a]) ? File.ReadAllText(args[a++]) : args[a++];
             else if (tipo.IsClass)
-                using (StreamReader sr = new StreamReader(args[a++]))
-                    valores[i] = new XmlSerializer(tipo).Deserialize(sr);
+            {
+                // Un TCabecera se toma de la <cabecera> de cualquier petición
+                XmlDocument doc = new XmlDocument();
+                doc.Load(args[a++]);
+                XmlElement nodo = (XmlElement)doc.GetElementsByTagName("cabecera", "http://www.example.org/apiPrestashop")[0];
+                if (tipo != typeof(TCabecera) || nodo == null) nodo = doc.DocumentElement;
+                valores[i] = new XmlSerializer(tipo, new XmlRootAttribute(nodo.LocalName) { Namespace = nodo.NamespaceURI })
+                    .Deserialize(new XmlNodeReader(nodo));
+            }
             else
                 valores[i] = Convert.ChangeType(args[a++], tipo);
         }
