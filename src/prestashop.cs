@@ -1496,7 +1496,7 @@ public class prestashopProduct_feature_value
 public class prestashopProduct_feature_valueId_feature
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -1504,11 +1504,11 @@ public class prestashopProduct_feature_valueId_feature
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -1525,9 +1525,9 @@ public class prestashopProduct_feature_valueLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1549,11 +1549,11 @@ public class prestashopProduct_feature_valueLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -1563,11 +1563,11 @@ public class prestashopProduct_feature_valueLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -1627,9 +1627,9 @@ public class prestashopProduct_featureLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1651,11 +1651,11 @@ public class prestashopProduct_featureLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -1665,11 +1665,11 @@ public class prestashopProduct_featureLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -1886,7 +1886,7 @@ public class prestashopCustomer
 public class prestashopCustomerId_default_group
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -1894,11 +1894,11 @@ public class prestashopCustomerId_default_group
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -2391,9 +2391,9 @@ public class prestashopCategoryLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -2415,11 +2415,11 @@ public class prestashopCategoryLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -2429,11 +2429,11 @@ public class prestashopCategoryLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -2450,9 +2450,9 @@ public class prestashopCategoryLanguage1
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -2474,11 +2474,11 @@ public class prestashopCategoryLanguage1
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -2488,11 +2488,11 @@ public class prestashopCategoryLanguage1
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -2509,9 +2509,9 @@ public class prestashopCategoryLanguage2
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -2533,11 +2533,11 @@ public class prestashopCategoryLanguage2
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -2547,11 +2547,11 @@ public class prestashopCategoryLanguage2
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -2682,7 +2682,7 @@ public class prestashopCombination
 public class prestashopCombinationId_product
 {
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -2690,11 +2690,11 @@ public class prestashopCombinationId_product
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -2861,7 +2861,7 @@ public class prestashopCountry
 public class prestashopCountryLanguage
 {
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -2869,11 +2869,11 @@ public class prestashopCountryLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -3045,9 +3045,9 @@ public class prestashopGroupLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -3069,11 +3069,11 @@ public class prestashopGroupLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -3083,11 +3083,11 @@ public class prestashopGroupLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -3254,7 +3254,7 @@ public class prestashopOrder_history
 public class prestashopOrder_historyId_order
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -3262,11 +3262,11 @@ public class prestashopOrder_historyId_order
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -3281,7 +3281,7 @@ public class prestashopOrder_historyId_order
 public class prestashopOrder_historyId_order_state
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -3289,11 +3289,11 @@ public class prestashopOrder_historyId_order_state
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -3734,9 +3734,9 @@ public class prestashopProduct_optionLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -3758,11 +3758,11 @@ public class prestashopProduct_optionLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -3772,11 +3772,11 @@ public class prestashopProduct_optionLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -3793,9 +3793,9 @@ public class prestashopProduct_optionLanguage1
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -3817,11 +3817,11 @@ public class prestashopProduct_optionLanguage1
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -3831,11 +3831,11 @@ public class prestashopProduct_optionLanguage1
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -3939,9 +3939,9 @@ public class prestashopProduct_option_valueLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -3963,11 +3963,11 @@ public class prestashopProduct_option_valueLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -3977,11 +3977,11 @@ public class prestashopProduct_option_valueLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4143,7 +4143,7 @@ public class prestashopSpecific_price
 public class prestashopSpecific_priceId_product
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -4151,11 +4151,11 @@ public class prestashopSpecific_priceId_product
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4170,7 +4170,7 @@ public class prestashopSpecific_priceId_product
 public class prestashopSpecific_priceId_group
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -4178,11 +4178,11 @@ public class prestashopSpecific_priceId_group
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4325,7 +4325,7 @@ public class prestashopStock_available
 public class prestashopStock_availableId_product
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -4333,11 +4333,11 @@ public class prestashopStock_availableId_product
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4352,7 +4352,7 @@ public class prestashopStock_availableId_product
 public class prestashopStock_availableId_shop
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -4360,11 +4360,11 @@ public class prestashopStock_availableId_shop
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4481,7 +4481,7 @@ public class prestashopTax_rule
 public class prestashopTax_ruleId_tax_rules_group
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -4489,11 +4489,11 @@ public class prestashopTax_ruleId_tax_rules_group
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4508,7 +4508,7 @@ public class prestashopTax_ruleId_tax_rules_group
 public class prestashopTax_ruleId_country
 {
 
-    private int ValueField;
+    private int valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlTextAttribute()]
@@ -4516,11 +4516,11 @@ public class prestashopTax_ruleId_country
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4605,9 +4605,9 @@ public class prestashopManufacturerLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -4629,11 +4629,11 @@ public class prestashopManufacturerLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -4643,11 +4643,11 @@ public class prestashopManufacturerLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4664,9 +4664,9 @@ public class prestashopManufacturerLanguage1
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -4688,11 +4688,11 @@ public class prestashopManufacturerLanguage1
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -4702,11 +4702,11 @@ public class prestashopManufacturerLanguage1
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4723,9 +4723,9 @@ public class prestashopManufacturerLanguage2
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -4747,11 +4747,11 @@ public class prestashopManufacturerLanguage2
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -4761,11 +4761,11 @@ public class prestashopManufacturerLanguage2
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4782,9 +4782,9 @@ public class prestashopManufacturerLanguage3
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -4806,11 +4806,11 @@ public class prestashopManufacturerLanguage3
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -4820,11 +4820,11 @@ public class prestashopManufacturerLanguage3
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4841,9 +4841,9 @@ public class prestashopManufacturerLanguage4
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -4865,11 +4865,11 @@ public class prestashopManufacturerLanguage4
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -4879,11 +4879,11 @@ public class prestashopManufacturerLanguage4
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4938,9 +4938,9 @@ public class prestashopTaxLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -4962,11 +4962,11 @@ public class prestashopTaxLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -4976,11 +4976,11 @@ public class prestashopTaxLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }
@@ -4997,9 +4997,9 @@ public class prestashopCarrierLanguage
 
     private int idField;
 
-    private bool idSpecifiedField;
+    private bool idFieldSpecified;
 
-    private string ValueField;
+    private string valueField;
 
     /// <remarks/>
     [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -5021,11 +5021,11 @@ public class prestashopCarrierLanguage
     {
         get
         {
-            return this.idSpecifiedField;
+            return this.idFieldSpecified;
         }
         set
         {
-            this.idSpecifiedField = value;
+            this.idFieldSpecified = value;
         }
     }
 
@@ -5035,11 +5035,11 @@ public class prestashopCarrierLanguage
     {
         get
         {
-            return this.ValueField;
+            return this.valueField;
         }
         set
         {
-            this.ValueField = value;
+            this.valueField = value;
         }
     }
 }

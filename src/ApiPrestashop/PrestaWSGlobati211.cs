@@ -1075,9 +1075,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1093,20 +1093,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1121,9 +1121,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1139,20 +1139,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1167,9 +1167,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1185,20 +1185,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1213,9 +1213,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1231,20 +1231,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1259,9 +1259,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1277,20 +1277,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1305,9 +1305,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1323,20 +1323,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1351,9 +1351,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1369,20 +1369,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1397,9 +1397,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1415,20 +1415,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1443,9 +1443,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1461,20 +1461,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1627,16 +1627,16 @@ namespace ApiPrestashop {
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public class prestashopProductAssociationsProduct_featuresProduct_featureId_feature_value {
         
-        private int ValueField;
+        private int valueField;
         
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public int Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1651,9 +1651,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1669,20 +1669,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }
@@ -1697,9 +1697,9 @@ namespace ApiPrestashop {
         
         private int idField;
         
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
         
-        private string ValueField;
+        private string valueField;
         
 
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -1715,20 +1715,20 @@ namespace ApiPrestashop {
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool idSpecified {
             get {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
         [System.Xml.Serialization.XmlTextAttribute()]
         public string Value {
             get {
-                return this.ValueField;
+                return this.valueField;
             }
             set {
-                this.ValueField = value;
+                this.valueField = value;
             }
         }
     }

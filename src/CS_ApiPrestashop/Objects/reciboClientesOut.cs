@@ -43,7 +43,7 @@ namespace CS_ApiPrestashop.Objects
 
         private int idField;
 
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
 
         private string fechaModificacionField;
 
@@ -77,11 +77,11 @@ namespace CS_ApiPrestashop.Objects
         {
             get
             {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set
             {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
@@ -177,7 +177,7 @@ namespace CS_ApiPrestashop.Objects
 
         private int idField;
 
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
 
         private string direccionField;
 
@@ -215,11 +215,11 @@ namespace CS_ApiPrestashop.Objects
         {
             get
             {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set
             {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 

@@ -43,7 +43,7 @@ namespace CS_ApiPrestashop.Objects
 
         private int idField;
 
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
 
         private string tipoField;
 
@@ -69,11 +69,11 @@ namespace CS_ApiPrestashop.Objects
         {
             get
             {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set
             {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 

@@ -43,7 +43,7 @@ namespace CS_ApiPrestashop.Objects
 
         private int idField;
 
-        private bool idSpecifiedField;
+        private bool idFieldSpecified;
 
         private float baseImponibleField;
 
@@ -87,11 +87,11 @@ namespace CS_ApiPrestashop.Objects
         {
             get
             {
-                return this.idSpecifiedField;
+                return this.idFieldSpecified;
             }
             set
             {
-                this.idSpecifiedField = value;
+                this.idFieldSpecified = value;
             }
         }
 
