@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
 
@@ -10,7 +8,7 @@ namespace CS_ApiPrestashop.Tests
 {
     public class ClientesTests : IClassFixture<Tienda>
     {
-        private static readonly XNamespace ns = "http://www.example.org/apiPrestashop";
+        private static readonly XNamespace ns = Tienda.Ns;
         private readonly Tienda t;
 
         public ClientesTests(Tienda p_tienda)
@@ -52,8 +50,7 @@ namespace CS_ApiPrestashop.Tests
                 string peticion = "<fechaUltimaSincronizacion>" + desde + "</fechaUltimaSincronizacion><recargoActivado>1</recargoActivado>";
                 Assert.Equal(3, otra.Ejecutar(otra.Api.recibirClientes, "reciboClientes", "GET", peticion));
                 Assert.Equal("reciboClientesOut.xml", otra.Resultado);
-                XElement[] clientes = XDocument.Load(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), otra.Resultado))
-                    .Root.Elements(ns + "clientes").ToArray();
+                XElement[] clientes = Tienda.Fichero(otra.Resultado).Elements(ns + "clientes").ToArray();
                 Assert.Equal(new[] { "Ana", "Blas", "Carla" }, clientes.Select(c => (string)c.Element(ns + "nombre")));
                 Assert.Equal(new[] { "0", "1", "0" }, clientes.Select(c => (string)c.Element(ns + "recargo")));
 

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
 
@@ -9,17 +7,12 @@ namespace CS_ApiPrestashop.Tests
 {
     public class PedidosTests : IClassFixture<Tienda>
     {
-        private static readonly XNamespace ns = "http://www.example.org/apiPrestashop";
+        private static readonly XNamespace ns = Tienda.Ns;
         private readonly Tienda t;
 
         public PedidosTests(Tienda p_tienda)
         {
             t = p_tienda;
-        }
-
-        private static XElement Fichero(string p_nombre)
-        {
-            return XDocument.Load(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), p_nombre)).Root;
         }
 
         // Un pedido con una línea por detalle (id del order_detail:producto:cantidad:precio sin IVA)
@@ -73,7 +66,7 @@ namespace CS_ApiPrestashop.Tests
                 string peticion = "<estadoEnlazado>" + enlazado + "</estadoEnlazado>";
                 Assert.Equal(2, otra.Ejecutar(otra.Api.recibirPedidos, "reciboPedidos", "GET", peticion));
                 Assert.Equal("reciboPedidosOut.xml", otra.Resultado);
-                XElement[] pedidos = Fichero(otra.Resultado).Elements(ns + "pedido").ToArray();
+                XElement[] pedidos = Tienda.Fichero(otra.Resultado).Elements(ns + "pedido").ToArray();
                 Assert.Equal(new[] { pedido.ToString(), reserva.ToString() }, pedidos.Select(p => (string)p.Attribute("id")));
 
                 XElement p1 = pedidos[0];
@@ -102,14 +95,14 @@ namespace CS_ApiPrestashop.Tests
             int pedido = Pedido(t, 2, "Tarjeta", "", Detalle(t, "10", "12.1", 1) + ":7:1:10");
             string peticion = "<estadoEnlazado>" + enlazado + "</estadoEnlazado>";
             t.Ejecutar(t.Api.recibirPedidos, "reciboPedidos", "GET", peticion);
-            Assert.Contains(pedido.ToString(), Fichero(t.Resultado).Elements(ns + "pedido").Select(p => (string)p.Attribute("id")));
+            Assert.Contains(pedido.ToString(), Tienda.Fichero(t.Resultado).Elements(ns + "pedido").Select(p => (string)p.Attribute("id")));
 
             int historial = t.Ejecutar(t.Api.enviarEstadoPedido, "envioOrderHistory", "POST",
                 "<orderHistory><idOrden>" + pedido + "</idOrden><idEstado>" + enlazado + "</idEstado></orderHistory>");
             Assert.True(historial > 0, t.Resultado);
             Assert.Equal(enlazado.ToString(), (string)t.Get("orders/" + pedido).Element("current_state"));
             t.Ejecutar(t.Api.recibirPedidos, "reciboPedidos", "GET", peticion);
-            Assert.DoesNotContain(pedido.ToString(), Fichero(t.Resultado).Elements(ns + "pedido").Select(p => (string)p.Attribute("id")));
+            Assert.DoesNotContain(pedido.ToString(), Tienda.Fichero(t.Resultado).Elements(ns + "pedido").Select(p => (string)p.Attribute("id")));
 
             Assert.Equal(-1, t.Ejecutar(t.Api.enviarEstadoPedido, "envioOrderHistory", "POST", "<orderHistory><idEstado>" + enlazado + "</idEstado></orderHistory>"));
             Assert.Equal("Es necesario indicar el id de la orden", t.Resultado);
@@ -128,7 +121,7 @@ namespace CS_ApiPrestashop.Tests
                 woo.Alta("orders", pedido);
 
                 Assert.Equal(2, woo.Ejecutar(woo.Api.recibirPedidos, "reciboPedidos", "GET", "<wooLastId>" + primero + "</wooLastId>"));
-                XElement[] pedidos = Fichero(woo.Resultado).Element("orders").Elements("order").ToArray();
+                XElement[] pedidos = Tienda.Fichero(woo.Resultado).Element("orders").Elements("order").ToArray();
                 Assert.Equal(new[] { primero + 1, primero + 2 }, pedidos.Select(o => (int)o.Attribute("id")));
                 // Cada pedido lleva añadidos su cliente y su dirección de facturación
                 Assert.All(pedidos, o => Assert.Equal("Ana", (string)o.Element("customer").Element("firstname")));
@@ -153,7 +146,7 @@ namespace CS_ApiPrestashop.Tests
 
         private static string[] Codigos()
         {
-            return Fichero("codigos.xml").Elements(ns + "codigo")
+            return Tienda.Fichero("codigos.xml").Elements(ns + "codigo")
                 .Select(c => (string)c.Attribute("id") + ":" + (string)c.Element(ns + "tipo") + ":" + (string)c.Element(ns + "valor")).ToArray();
         }
     }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using ApiPrestashop;
 using ServicioPrestashop;
@@ -66,6 +67,14 @@ namespace CS_ApiPrestashop.Tests
             int n = p_metodo(Peticion(p_raiz, p_verbo, p_contenido), ref resultado);
             Resultado = resultado;
             return n;
+        }
+
+        public static readonly XNamespace Ns = "http://www.example.org/apiPrestashop";
+
+        // Raíz de un fichero de resultado, que la librería escribe junto al ejecutable
+        public static XElement Fichero(string p_nombre)
+        {
+            return XDocument.Load(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), p_nombre)).Root;
         }
 
         // Texto de un campo multilenguaje en el idioma 1
