@@ -1690,6 +1690,8 @@ public class prestashopConfiguration
 
     private string valueField;
 
+    private System.Xml.XmlElement[] anyField;
+
     /// <remarks/>
     public int id
     {
@@ -1728,6 +1730,20 @@ public class prestashopConfiguration
             this.valueField = value;
         }
     }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAnyElementAttribute()]
+    public System.Xml.XmlElement[] Any
+    {
+        get
+        {
+            return this.anyField;
+        }
+        set
+        {
+            this.anyField = value;
+        }
+    }
 }
 
 /// <remarks/>
@@ -1757,6 +1773,8 @@ public class prestashopCustomer
     private string date_updField;
 
     private prestashopCustomerAssociations associationsField;
+
+    private System.Xml.XmlElement[] anyField;
 
     /// <remarks/>
     public int id
@@ -1872,6 +1890,20 @@ public class prestashopCustomer
         set
         {
             this.associationsField = value;
+        }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAnyElementAttribute()]
+    public System.Xml.XmlElement[] Any
+    {
+        get
+        {
+            return this.anyField;
+        }
+        set
+        {
+            this.anyField = value;
         }
     }
 }

@@ -1484,9 +1484,10 @@ namespace ApiPrestashop
                         return Int32.Parse(psPetition.precioEspecifico.id); // Si todo ha ido bien la respuesta es vacía 
 
                 }
-                catch (Exception) {
-                    // A failed send is looked at again here. Error 87 in the response is treated
-                    // as success and the requested id is returned.
+                catch (Exception exEnvio) {
+                    // A failed send is looked at again here: the exception carries the shop's
+                    // response. Error 87 in it is treated as success and the requested id is returned.
+                    strResp = exEnvio.Message;
                     try {
                         prestashop psOut = (prestashop)deserializar(strResp, typeof(prestashop));
                         if (psOut.errors != null) {
@@ -2339,6 +2340,7 @@ namespace ApiPrestashop
 
                                     clientesOut.clientes[clientesOut.clientes.Length - 1].direcciones = addDireccion(clientesOut.clientes[clientesOut.clientes.Length - 1].direcciones, address);
                                     clientesOut.clientes[clientesOut.clientes.Length - 1].fechaModificacion = address.date_upd;                                
+                                    clientesOut.clientes[clientesOut.clientes.Length - 1].recargo = estaEnListaClientesRE(clientesRE, address.id_customer.Value);
                                 }
                             }
                         }
@@ -4187,12 +4189,12 @@ namespace ApiPrestashop
 						lPsCaract[i].idFeature = psIn.product.associations.product_features.product_feature[i].id.Value;
 
 						// For the target feature, a custom value keeps its id so that DELETE can
-						// remove that value record. A shared value gets -1, so it is only unlinked
-						// from the product.
+						// remove that value record. A shared value gets the received id (-1 if none),
+						// so POST links it and DELETE only unlinks it from the product.
 						if (psIn.product.associations.product_features.product_feature[i].custom == "1")
 							lPsCaract[i].idFeatureValue = psIn.product.associations.product_features.product_feature[i].id_feature_value.Value;
 						else
-							lPsCaract[i].idFeatureValue = -1;
+							lPsCaract[i].idFeatureValue = (psPetition.cabecera.metodo == "POST") ? idValorRecibido : -1;
 						lPsCaract[i].FeatureValue = psPetition.valorCaracteristica.valor;
 						lPsCaract[i].metodo = psPetition.cabecera.metodo;
 						iter = i;
@@ -4239,17 +4241,18 @@ namespace ApiPrestashop
 						{
 							// An existing value id is reused. Without one, a custom value (custom
 							// = 1) is created first and its new id is linked to the product.
-							if (lPsCaract[i].idFeatureValue>-1)
+							if (lPsCaract[i].idFeatureValue<=-1)	// Si no hay id de valor de la caracteristica creamos el valor en prestashop
+								lPsCaract[i].idFeatureValue = crearValorCaracteristica(psPetition.cabecera, lPsCaract[i].idFeature, lPsCaract[i].FeatureValue, 1);
+							// Se retorna el id del valor de la característica pedida
+							if (lPsCaract[i].metodo == "POST")
 								idResultado = lPsCaract[i].idFeatureValue;
-							else	// Si no hay id de valor de la caracteristica creamos el valor en prestashop
-								idResultado = crearValorCaracteristica(psPetition.cabecera, lPsCaract[i].idFeature, lPsCaract[i].FeatureValue, 1);
 
 							// Montamos la cabecera de las caracteristicas
 							psIn.product.associations.product_features.product_feature[i] = new prestashopProductAssociationsProduct_featuresProduct_feature();
 							psIn.product.associations.product_features.product_feature[i].id = lPsCaract[i].idFeature;
 							psIn.product.associations.product_features.product_feature[i].id_feature_value = 
 								new prestashopProductAssociationsProduct_featuresProduct_featureId_feature_value();
-							psIn.product.associations.product_features.product_feature[i].id_feature_value.Value = idResultado;
+							psIn.product.associations.product_features.product_feature[i].id_feature_value.Value = lPsCaract[i].idFeatureValue;
 						}
 						else if (lPsCaract[i].metodo == "DELETE")
 						{

@@ -71,6 +71,31 @@ namespace CS_ApiPrestashop.Tests
                 "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>2</idCaracteristica><idValorCaracteristica>" + largo + "</idValorCaracteristica></valorCaracteristica>"));
             Assert.Equal(new[] { "1:" + tejido }, Caracteristicas(producto));
 
+            // Con la 3 de valor predefinido y la 2 de nuevo, se retorna el valor de la característica pedida
+            int primavera = t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
+                "<valorCaracteristica><idCaracteristica>3</idCaracteristica><valor>Primavera-Verano</valor></valorCaracteristica>");
+            int otono = t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
+                "<valorCaracteristica><idCaracteristica>3</idCaracteristica><valor>Otoño-Invierno</valor></valorCaracteristica>");
+            Assert.Equal(primavera, t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
+                "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>3</idCaracteristica><idValorCaracteristica>" + primavera + "</idValorCaracteristica></valorCaracteristica>"));
+            largo = t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
+                "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>2</idCaracteristica><valor>Larga</valor></valorCaracteristica>");
+            int lino = t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
+                "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>1</idCaracteristica><valor>Lino y algodón</valor></valorCaracteristica>");
+            Assert.Equal("Lino y algodón", Tienda.Texto(t.Get("product_feature_values/" + lino), "value"));
+            Assert.Equal(new[] { "1:" + lino, "3:" + primavera, "2:" + largo }, Caracteristicas(producto));
+
+            // Un valor predefinido para una característica que ya tiene: se enlaza sin crear valores
+            int valores = t.Get("product_feature_values").Elements().Count();
+            Assert.Equal(otono, t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
+                "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>3</idCaracteristica><idValorCaracteristica>" + otono + "</idValorCaracteristica></valorCaracteristica>"));
+            Assert.Equal(new[] { "1:" + lino, "3:" + otono, "2:" + largo }, Caracteristicas(producto));
+            Assert.Equal(valores, t.Get("product_feature_values").Elements().Count());
+
+            Assert.Equal(1, t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "DELETE",
+                "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>1</idCaracteristica><idValorCaracteristica>" + lino + "</idValorCaracteristica></valorCaracteristica>"));
+            Assert.Equal(new[] { "3:" + otono, "2:" + largo }, Caracteristicas(producto));
+
             // valor o idValorCaracteristica, uno de los dos
             Assert.Equal(-1, t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
                 "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>2</idCaracteristica></valorCaracteristica>"));

@@ -183,6 +183,8 @@ namespace CS_ApiPrestashop.Tests
 
             Assert.Equal(id, t.Ejecutar(t.Api.enviarPrecioEspecifico, "envioPrecioEspecifico", "DELETE", "<precioEspecifico><id>" + id + "</id></precioEspecifico>"));
             Assert.Null(t.Get("specific_prices/" + id));
+            // Ya no está en la tienda (error 87): se da por borrado
+            Assert.Equal(id, t.Ejecutar(t.Api.enviarPrecioEspecifico, "envioPrecioEspecifico", "DELETE", "<precioEspecifico><id>" + id + "</id></precioEspecifico>"));
         }
 
         [Fact]

@@ -20,6 +20,7 @@ namespace CS_ApiPrestashop.Tests
         {
             return "<customer><firstname>" + p_nombre + "</firstname><lastname>Pérez</lastname><email>" + p_nombre.ToLower() +
                 "@example.org</email><active>" + p_activo + "</active><note></note><id_default_group>3</id_default_group>" +
+                "<company>Tejidos " + p_nombre + "</company><birthday>1980-05-17</birthday><newsletter>1</newsletter><passwd>3f9c0e1a</passwd>" +
                 "<associations><groups><group><id>3</id></group></groups></associations></customer>";
         }
 
@@ -45,14 +46,15 @@ namespace CS_ApiPrestashop.Tests
                 otra.Alta("addresses", Direccion(ana, "12345678Z", "", "922000000", "600000000"));
                 otra.Alta("addresses", Direccion(blas, "", "B12345678", "", "611000000"));
                 int direccionCarla = otra.Alta("addresses", Direccion(carla, "", "", "928000000", ""));
-                otra.Enviar("PUT", "configurations/1", "<configuration><name>NOHRE_clientesConRecargo</name><value>" + blas + "</value></configuration>");
+                otra.Enviar("PUT", "configurations/1", "<configuration><name>NOHRE_clientesConRecargo</name><value>" + blas + "|" + carla + "</value></configuration>");
 
                 string peticion = "<fechaUltimaSincronizacion>" + desde + "</fechaUltimaSincronizacion><recargoActivado>1</recargoActivado>";
                 Assert.Equal(3, otra.Ejecutar(otra.Api.recibirClientes, "reciboClientes", "GET", peticion));
                 Assert.Equal("reciboClientesOut.xml", otra.Resultado);
                 XElement[] clientes = Tienda.Fichero(otra.Resultado).Elements(ns + "clientes").ToArray();
                 Assert.Equal(new[] { "Ana", "Blas", "Carla" }, clientes.Select(c => (string)c.Element(ns + "nombre")));
-                Assert.Equal(new[] { "0", "1", "0" }, clientes.Select(c => (string)c.Element(ns + "recargo")));
+                // Carla entra por su dirección, con recargo como los demás
+                Assert.Equal(new[] { "0", "1", "1" }, clientes.Select(c => (string)c.Element(ns + "recargo")));
 
                 XElement d = clientes[0].Element(ns + "direcciones");
                 Assert.Equal(new[] { "Calle Mayor 1", "2º B", "35001", "Las Palmas", "2", "1", "12345678Z", "922000000 600000000" },
@@ -72,6 +74,7 @@ namespace CS_ApiPrestashop.Tests
         public void EnviarCliente_GrupoActivoYNotas()
         {
             int id = t.Alta("customers", Cliente(1, "Elena"));
+            XElement antes = t.Get("customers/" + id);
             Assert.Equal(id, t.Ejecutar(t.Api.enviarCliente, "envioCliente", "PUT",
                 "<cliente><id>" + id + "</id><idGrupo>4</idGrupo><activo>0</activo><notas>Pago a 30 días</notas></cliente>"));
             XElement c = t.Get("customers/" + id);
@@ -80,7 +83,9 @@ namespace CS_ApiPrestashop.Tests
             Assert.Equal("0", (string)c.Element("active"));
             Assert.Equal("Pago a 30 días", (string)c.Element("note"));
             Assert.Equal("Elena", (string)c.Element("firstname"));
-            Assert.Equal("elena@example.org", (string)c.Element("email"));
+            // Los campos que no se cambian conservan lo que tenían
+            foreach (XElement campo in antes.Elements().Where(e => !new[] { "id_default_group", "active", "note", "date_upd", "associations" }.Contains(e.Name.LocalName)))
+                Assert.Equal(campo.Value, (string)c.Element(campo.Name));
 
             // Ya tiene el grupo y el mismo estado: no se envía nada
             c.SetElementValue("note", "Cambiada en la tienda");
@@ -108,9 +113,13 @@ namespace CS_ApiPrestashop.Tests
         [Fact]
         public void EnviarListaClientesRE_GuardaLaLista()
         {
+            t.Enviar("PUT", "configurations/1", "<configuration><name>NOHRE_clientesConRecargo</name><value></value><id_shop>1</id_shop><date_add>2026-01-02 10:00:00</date_add></configuration>");
             Assert.Equal(1, t.Ejecutar(t.Api.enviarListaClientesRE, "envioListaClientesRE", "PUT", "<lista>3|7</lista>"));
             t.Ejecutar(t.Api.recibirValorConfiguracion, "reciboValorConfiguracion", "GET", "<name>NOHRE_clientesConRecargo</name>");
             Assert.Equal("3|7", t.Resultado);
+            XElement c = t.Get("configurations/1");
+            Assert.Equal("1", (string)c.Element("id_shop"));
+            Assert.Equal("2026-01-02 10:00:00", (string)c.Element("date_add"));
 
             Exception ex = Assert.Throws<Exception>(() => t.Ejecutar(t.Api.enviarListaClientesRE, "envioListaClientesRE", "POST", "<lista>3</lista>"));
             Assert.Equal("Método no permitido", ex.Message);
