@@ -405,6 +405,11 @@ namespace ServicioPrestashop
                 if (p_metodo == "DELETE")
                 {
                     lista.Remove(id.Value);
+                    // La tienda no da como portada una imagen borrada
+                    XElement producto;
+                    if (p_partes[1] == "products" && recursos["products"].TryGetValue(propietario, out producto) &&
+                        Campo(producto, "id_default_image") == id.Value.ToString(CultureInfo.InvariantCulture))
+                        producto.SetElementValue("id_default_image", "");
                     Responder(resp, 200, null);
                     return;
                 }

@@ -175,6 +175,8 @@ namespace CS_ApiPrestashop.Tests
             int imagen = SubirImagen("products", producto, Foto());
             Assert.Equal("Imagen borrada: " + imagen, t.Api.delImagen(t.Url, Tienda.Clave, producto, imagen));
             Assert.Null(t.Get("images/products/" + producto));
+            // Era la portada: el producto ya no la tiene
+            Assert.Equal(0, t.Api.getIdImagenDefecto(t.Url, Tienda.Clave, producto));
             Assert.Equal("Prestashop no ha borrado la imagen, es posible que ya no exista en el servidor.",
                 t.Api.delImagen(t.Url, Tienda.Clave, producto, imagen));
         }
