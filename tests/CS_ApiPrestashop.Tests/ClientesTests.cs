@@ -82,7 +82,6 @@ namespace CS_ApiPrestashop.Tests
             Assert.Equal("4", (string)c.Element("id_default_group"));
             Assert.Equal("0", (string)c.Element("active"));
             Assert.Equal("Pago a 30 días", (string)c.Element("note"));
-            Assert.Equal("Elena", (string)c.Element("firstname"));
             // Los campos que no se cambian conservan lo que tenían
             foreach (XElement campo in antes.Elements().Where(e => !new[] { "id_default_group", "active", "note", "date_upd", "associations" }.Contains(e.Name.LocalName)))
                 Assert.Equal(campo.Value, (string)c.Element(campo.Name));
