@@ -868,7 +868,7 @@ namespace ApiPrestashop
                 new CLog("enviarStock(). Instanciamos la clase CApiWebRequest", Int32.Parse(psPetition.cabecera.nivelTraza));
                 CApiWebRequest cwr = new CApiWebRequest(
                     psPetition.cabecera.url,
-					"stock_availables/" + psPetition.stock.id,
+					"stock_availables/" + psIn.stock_available.id,
                     psPetition.cabecera.metodo,
                     psPetition.cabecera.clave);
 
@@ -2091,6 +2091,12 @@ namespace ApiPrestashop
                 else
                     throw new Exception("No se ha encontrado el id");
             }
+            catch (Exception ex)
+            {
+                new CLog("Error en enviarListaClientesRE()", ex);
+                p_resultado = ex.Message;
+                return -1;
+            }
             finally
             {
                 Application.DoEvents();
@@ -2374,7 +2380,7 @@ namespace ApiPrestashop
 					Int32.Parse(p_cabecera.nivelTraza));
 				CApiWebRequest cwr = new CApiWebRequest(
 					p_cabecera.url,
-					p_elemento + ((p_id>0)?  ("/" + p_id.ToString()) : "&display=full"),
+					p_elemento + ((p_id>0)?  ("/" + p_id.ToString()) : "?display=full"),
 					"GET",
 					p_cabecera.clave);
 
@@ -2893,7 +2899,7 @@ namespace ApiPrestashop
 				    // Montamos la petición
 				    new CLog("enviarImagen(). Cargamos los arrays con los datos necesarios", Int32.Parse(psPetition.cabecera.nivelTraza));
                     string boundary = "----------------------------" + DateTime.Now.Ticks.ToString("x", CultureInfo.InvariantCulture);
-				    byte[] formItemBytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
+				    byte[] formItemBytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
 				    byte[] imgBytes = mestream.ToArray();
                     string headerTemplate = "--" + boundary + "\n" +
                                             "Content-Disposition: form-data; name=\"image\"; " +
@@ -3109,10 +3115,9 @@ namespace ApiPrestashop
 		{
 			char[] charsToTrim={'0'};
 			char[] charsToTrim2={','};
-			// Trailing zeros come off first, then a trailing comma, then the comma becomes a dot.
-			// "20,000" becomes "20" and "7,50" becomes "7.5". A whole number without a comma such
-			// as "20" also loses its zero and becomes "2".
-			string q = p_tipo.TrimEnd(charsToTrim);
+			// Trailing zeros come off first, only when there is a comma, then a trailing comma, then
+			// the comma becomes a dot. "20,000" becomes "20", "7,50" becomes "7.5" and "20" stays "20".
+			string q = (p_tipo.IndexOf(',') > -1) ? p_tipo.TrimEnd(charsToTrim) : p_tipo;
 			q=q.TrimEnd(charsToTrim2);
 			return (q.Replace(',', '.'));
 		}
@@ -4189,9 +4194,10 @@ namespace ApiPrestashop
 						lPsCaract[i].idFeature = psIn.product.associations.product_features.product_feature[i].id.Value;
 
 						// For the target feature, a custom value keeps its id so that DELETE can
-						// remove that value record. A shared value gets the received id (-1 if none),
-						// so POST links it and DELETE only unlinks it from the product.
-						if (psIn.product.associations.product_features.product_feature[i].custom == "1")
+						// remove that value record. POST gets the received id (-1 if none), so it links
+						// that value or creates one with the new text; a shared value gets -1 on DELETE,
+						// so it is only unlinked from the product.
+						if (psIn.product.associations.product_features.product_feature[i].custom == "1" && psPetition.cabecera.metodo != "POST")
 							lPsCaract[i].idFeatureValue = psIn.product.associations.product_features.product_feature[i].id_feature_value.Value;
 						else
 							lPsCaract[i].idFeatureValue = (psPetition.cabecera.metodo == "POST") ? idValorRecibido : -1;

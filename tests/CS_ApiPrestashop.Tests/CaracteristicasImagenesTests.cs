@@ -96,6 +96,15 @@ namespace CS_ApiPrestashop.Tests
                 "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>1</idCaracteristica><idValorCaracteristica>" + lino + "</idValorCaracteristica></valorCaracteristica>"));
             Assert.Equal(new[] { "3:" + otono, "2:" + largo }, Caracteristicas(producto));
 
+            // Con la característica marcada como personalizada en el producto, un texto nuevo crea su valor
+            XElement p = t.Get("products/" + producto);
+            p.Descendants("product_feature").First(f => (string)f.Element("id") == "2").Add(new XElement("custom", 1));
+            t.Enviar("PUT", "products/" + producto, p.ToString());
+            int corta = t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
+                "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>2</idCaracteristica><valor>Corta</valor></valorCaracteristica>");
+            Assert.Equal("Corta", Tienda.Texto(t.Get("product_feature_values/" + corta), "value"));
+            Assert.Equal(new[] { "3:" + otono, "2:" + corta }, Caracteristicas(producto));
+
             // valor o idValorCaracteristica, uno de los dos
             Assert.Equal(-1, t.Ejecutar(t.Api.enviarValorCaracteristica, "envioValorCaracteristica", "POST",
                 "<valorCaracteristica><idProducto>" + producto + "</idProducto><idCaracteristica>2</idCaracteristica></valorCaracteristica>"));

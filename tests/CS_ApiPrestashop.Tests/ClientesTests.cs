@@ -120,8 +120,8 @@ namespace CS_ApiPrestashop.Tests
             Assert.Equal("1", (string)c.Element("id_shop"));
             Assert.Equal("2026-01-02 10:00:00", (string)c.Element("date_add"));
 
-            Exception ex = Assert.Throws<Exception>(() => t.Ejecutar(t.Api.enviarListaClientesRE, "envioListaClientesRE", "POST", "<lista>3</lista>"));
-            Assert.Equal("Método no permitido", ex.Message);
+            Assert.Equal(-1, t.Ejecutar(t.Api.enviarListaClientesRE, "envioListaClientesRE", "POST", "<lista>3</lista>"));
+            Assert.Equal("Método no permitido", t.Resultado);
         }
     }
 }
