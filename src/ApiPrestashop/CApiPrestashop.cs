@@ -1068,9 +1068,8 @@ namespace ApiPrestashop
                 // Montamos la petición XML
                 prestashop psIn = new prestashop();
                 psIn.order_state = new prestashopOrder_state();
-                // Nothing in the request gives a trace level here, so a fixed level of 3 is
-                // passed.
-                int idLang = getIDLang(p_url, p_clave, 3);
+                // Nothing in the request gives a trace level here, so the debug level is passed.
+                int idLang = getIDLang(p_url, p_clave, CLog.NIVEL_LOG_DEBUG);
 
                 // The created state cannot be removed from the shop. Its id is later left out of
                 // the order download filter.
@@ -4545,7 +4544,7 @@ namespace ApiPrestashop
 			int id_iva_cero = 0;
 			try
 			{
-				new CLog("buscaIvaCero(). Obtenemos listado de IVAS.", 1);
+				new CLog("buscaIvaCero(). Obtenemos listado de IVAS.", CLog.NIVEL_LOG_BAJO);
 				// Each tax is fetched one by one until one with rate 0 is found. Errors are logged
 				// and 0 is returned.
 				prestashop psOut = getElementoPrestashop(p_cabecera, -1, "taxes");
@@ -4553,11 +4552,11 @@ namespace ApiPrestashop
 				// Obtenemos todos los registros.
 				foreach(prestashopTax psTax in psOut.taxes)
 				{
-					new CLog("buscaIvaCero(). Obtenemos datos IVA con ID: " + psTax.id, 1);
+					new CLog("buscaIvaCero(). Obtenemos datos IVA con ID: " + psTax.id, CLog.NIVEL_LOG_BAJO);
 					prestashop psTaxx = getElementoPrestashop(p_cabecera, psTax.id.Value, "taxes");
 
 					if( psTaxx.tax.rate == 0 ) {
-						new CLog("buscaIvaCero(). Encontramos IVA 0: " + psTax.id, 2);
+						new CLog("buscaIvaCero(). Encontramos IVA 0: " + psTax.id, CLog.NIVEL_LOG_NORMAL);
 						return psTax.id.Value;
 					}
 				}
@@ -4567,7 +4566,7 @@ namespace ApiPrestashop
 				new CLog("buscaIvaCero() Error: " + ex);
 			}
 
-			new CLog("buscaIvaCero(). No se encuentra IVA 0, se devuelve valor 0.", 2);
+			new CLog("buscaIvaCero(). No se encuentra IVA 0, se devuelve valor 0.", CLog.NIVEL_LOG_NORMAL);
 			return id_iva_cero;
 		}
         // Obtiene el Id del idioma
@@ -4592,12 +4591,12 @@ namespace ApiPrestashop
                     "languages?display=[id]&filter[active]=[1]",
                     "GET",
                     p_clave);
-                new CLog("getLanguageID(). Invocamos a setContent", (int)CLog.NIVEL_LOG_DEBUG);
+                new CLog("getLanguageID(). Invocamos a setContent", CLog.NIVEL_LOG_DEBUG);
 
 
                 // Invocamos y mandamos el stream cargado de xml.
                 string strResp = cwr.setContent(null, "application/xml", 300);
-                new CLog("getLanguageID(). xml respuesta: ", (int)CLog.NIVEL_LOG_DEBUG);
+                new CLog("getLanguageID(). xml respuesta: ", CLog.NIVEL_LOG_DEBUG);
 
                 
                 // Si no hay respuesta se usa el idioma 1
@@ -4605,7 +4604,7 @@ namespace ApiPrestashop
                     return 1;
                 }
 
-                new CLog("getLanguageID(). cargando xml recibido", (int)CLog.NIVEL_LOG_DEBUG);
+                new CLog("getLanguageID(). cargando xml recibido", CLog.NIVEL_LOG_DEBUG);
 
                 // Cargamos el xml
                 XmlDocument xml = new XmlDocument();
@@ -4613,7 +4612,7 @@ namespace ApiPrestashop
                 xml.LoadXml(strResp);
 
 
-                new CLog("getLanguageID(). cargado xml recibido; obteniendo ID", (int)CLog.NIVEL_LOG_DEBUG);
+                new CLog("getLanguageID(). cargado xml recibido; obteniendo ID", CLog.NIVEL_LOG_DEBUG);
 
                 // Obtenemos el id del primer idioma activo
                 XmlNode xNodeLangID= xml.DocumentElement.SelectSingleNode("languages/language/id");

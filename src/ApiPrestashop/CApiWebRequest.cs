@@ -32,7 +32,7 @@ namespace ApiPrestashop
                 //habilitar TLS 1.1 y 1.2 para las conexiones https al api externo
                 System.Net.ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls | SecurityProtocolTypeExtensions.Tls11 | SecurityProtocolTypeExtensions.Tls12;
 
-                new CLog(string.Format("{0} -- {1}/api/{2}", p_metodo, p_url, p_tipo), 3);
+                new CLog(string.Format("{0} -- {1}/api/{2}", p_metodo, p_url, p_tipo), CLog.NIVEL_LOG_DEBUG);
                 // The address is always "{url}/api/{tipo}"; p_url should carry no trailing slash
                 // or the path gets a double slash.
                 this._Request = (HttpWebRequest)WebRequest.Create(string.Format("{0}/api/{1}", p_url, p_tipo));
@@ -184,15 +184,15 @@ namespace ApiPrestashop
                     new CLog("Error al extraer la respuesta de la petición. Procesamos la excepción.", webex1);
                     try
                     {
-                        new CLog("Obtenemos el stream de la respuesta", 1);
+                        new CLog("Obtenemos el stream de la respuesta", CLog.NIVEL_LOG_BAJO);
                         // If the WebException has no Response, this line throws and the inner
                         // catch logs and rethrows that exception instead.
                         System.IO.Stream sResponse = webex1.Response.GetResponseStream();
-                        new CLog("Instanciamos el buffer", 1);
+                        new CLog("Instanciamos el buffer", CLog.NIVEL_LOG_BAJO);
                         System.IO.StreamReader responseReader = new System.IO.StreamReader(sResponse);
-                        new CLog("Leemos el buffer", 1);
+                        new CLog("Leemos el buffer", CLog.NIVEL_LOG_BAJO);
                         string sRespuesta = responseReader.ReadToEnd();
-                        new CLog("Cerramos los objetos", 1);
+                        new CLog("Cerramos los objetos", CLog.NIVEL_LOG_BAJO);
                         sResponse.Close();
                         responseReader.Close();
                         // Thrown on purpose so the inner catch logs it and passes the server text

@@ -27,7 +27,7 @@ namespace ApiPrestashop
         /// </summary>
         /// <param name="p_texto"></param>
         /// <param name="p_nivelLog"></param>
-        public CLog(string p_texto, int p_nivelLog = 3)
+        public CLog(string p_texto, int p_nivelLog = NIVEL_LOG_DEBUG)
         {
             // Se eliminan los ficheros más hace una semana
             string[] sFilesArr = Directory.GetFiles(this.rutaAplicacion, "CytaVik*.log", System.IO.SearchOption.TopDirectoryOnly);
