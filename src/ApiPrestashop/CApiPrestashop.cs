@@ -1661,7 +1661,6 @@ namespace ApiPrestashop
             try {
 
                 reciboClientesOutClientesDirecciones direccion = new reciboClientesOutClientesDirecciones();
-                direccion = new reciboClientesOutClientesDirecciones();
                 direccion.id = p_address.id;
                 direccion.idSpecified = true;
 				direccion.direccion = p_address.address1;
@@ -2983,7 +2982,7 @@ namespace ApiPrestashop
 							"products",
 							"PUT",
 							psPetition.cabecera.clave);
-						string strResp3 = cwr3.setContent(psPro, "application/xml");
+						cwr3.setContent(psPro, "application/xml");
 
 					}
                     catch(Exception ex) {
